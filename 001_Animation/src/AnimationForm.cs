@@ -6,6 +6,7 @@ namespace Animation {
     public interface IAnimationSurface {
         void Delay(int amount);
         void WaitForQuit();
+        Graphics Canvas { get; }
     }
 
     public partial class AnimationForm : Form, IAnimationSurface {

@@ -1,7 +1,7 @@
 using System.Drawing;
 namespace Rockets {
 	public class ExecuteMission {
-		public static void Main() {
+		public static void Main(string[] args) {
 			// The sky and ground colours here must match the fills in Rocket, because erasing
 			// redraws the old rocket line in Azure.
 			Brush Sky = System.Drawing.Brushes.Azure;
@@ -23,6 +23,8 @@ namespace Rockets {
 			// that will be controlled by a RocketController object.
 			// Rocket takes 3 arguments - arena on which to fly, and a "start" point (x, y)
 			RocketController RController = new RocketController(RArena, new Rocket(RArena, 700, 600));
+			if (args.Length > 0 && args[0] == "looping")
+				RController = new LoopingFlight(RArena, new Rocket(RArena, 700, 600));
 			// Launch and control the Rocket by manipulating its attributes
 			// via the RocketController
 			RController.Fly();

@@ -1,5 +1,5 @@
 namespace Rockets {
-	public class RocketController {
+	public partial class RocketController {
 		protected IRocket Rocket=null;
 		protected IArena RArena=null;
 		public RocketController(IArena arena, IRocket rocket) {

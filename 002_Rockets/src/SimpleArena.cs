@@ -15,6 +15,16 @@ namespace Rockets {
 		private System.Collections.ArrayList Obstacles=null; // set of Rectangles
 		public SimpleArena()                 => Initialise(800,800);
 		public SimpleArena(int maxX, int maxY) => Initialise(maxX, maxY);
+		void Initialise(int maxX, int maxY) {
+			MaxX = maxX;
+			MaxY = maxY;
+			Rect = new Rectangle(0, 0, MaxX, MaxY);
+			Obstacles = new System.Collections.ArrayList();
+			AnimationForm LocalForm = new AnimationForm(MaxX, MaxY);
+			LocalForm.Show(); // on screen while the rocket flies, so each Delay repaints it
+			LocalSurface = LocalForm;
+			LocalCanvas = LocalForm.Canvas;
+		}
 		public bool Collision (Rectangle r)    {
 			bool FoundIt = false;
 			// The loop stops at the first obstacle hit; an empty list never reports a collision.

@@ -1,5 +1,5 @@
 namespace Rockets{
-    public class RocketController{
+    public partial class RocketController{
         public static void Main()
         {
             RocketController s = new RocketController();
@@ -10,10 +10,12 @@ namespace Rockets{
 
         public void Setup()
         { 
-        }
-
-        public void Fly()
-        {
+            // The arena, ground and rocket of ExecuteMission.Main, on an 800 x 800 SimpleArena.
+            RArena = new SimpleArena();
+            RArena.AddObject(new System.Drawing.Rectangle(0, 600, 800, 200));
+            RArena.Surface.Canvas.FillRectangle(System.Drawing.Brushes.Azure, 0, 0, 800, 600);
+            RArena.Surface.Canvas.FillRectangle(System.Drawing.Brushes.Brown, 0, 600, 800, 200);
+            Rocket = new Rocket(RArena, 700, 600);
         }
 
         /// <summary>
