@@ -4,9 +4,9 @@ using Xunit;
 namespace Tests {
     public class RocketControllerProgramTests {
         [Fact]
-        public void ProgramFliesAndLandsTwice()
+        public void ProgramFliesAndLandsOnce()
         {
-            Assert.Equal(new[] { "landed", "landed" }, Flights.Run(() => Program3::Rockets.RocketController.Main()));
+            Assert.Equal(new[] { "landed" }, Flights.Run(() => Program3::Rockets.RocketController.Main()));
         }
     }
 }

@@ -140,9 +140,9 @@ namespace Rockets {
 				Py = Py - (int)Sy;
 				// The rectangle spans the rocket from tail to nose; for an upright rocket Rx is
 				// about 0, so its width is 0.
-				OffScreen=RArena.LeftUniverse(new Rectangle((int)Rx<0?Px-(int)Rx:Px,(int)Ry>0?Py-(int)Ry:Py,
+				OffScreen=RArena.LeftUniverse(new Rectangle((int)Rx<0?Px+(int)Rx:Px,(int)Ry>0?Py-(int)Ry:Py,
 							                 Math.Abs((int)Rx),Math.Abs((int)Ry)));
-				HitGround=RArena.Collision(   new Rectangle((int)Rx<0?Px-(int)Rx:Px,(int)Ry>0?Py-(int)Ry:Py,
+				HitGround=RArena.Collision(   new Rectangle((int)Rx<0?Px+(int)Rx:Px,(int)Ry>0?Py-(int)Ry:Py,
 							                 Math.Abs((int)Rx),Math.Abs((int)Ry)));
 			} // end while
 			// Safe landing requires Theta within 0.001 rad of pi/2; after left 45 then right 45 it

@@ -19,13 +19,10 @@ namespace Rockets{
         }
 
         /// <summary>
-        /// Constructing a controller already runs Setup then Fly, so Main's calls run each a second
-        /// time.
+        /// Constructing a controller sets nothing up; Main runs Setup then Fly, once each.
         /// </summary>
         public RocketController()
         {
-            Setup();
-            Fly();
         }
     }
 }
