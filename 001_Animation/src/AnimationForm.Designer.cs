@@ -23,7 +23,7 @@ namespace Animation {
             this.internalCanvas = Graphics.FromImage(this.pictureBox1.Image);
             this.ClientSize = new Size(this.ClientSize.Width + 2 * canvasBorder, this.ClientSize.Height + 2 * canvasBorder);
             this.Controls.Add(this.pictureBox1);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.AnimationForm_Load);
             this.ResumeLayout(false);
         }
     }

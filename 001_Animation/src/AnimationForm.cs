@@ -54,7 +54,7 @@ namespace Animation {
                 DelayC++;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void AnimationForm_Load(object sender, EventArgs e)
         {
         }
         /// <summary>
