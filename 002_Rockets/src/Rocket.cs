@@ -98,9 +98,9 @@ namespace Rockets {
 				UndrawRocket();				
 				// Flame is drawn opposite to the nose, from the tail along the negative thrust
 				// direction.
-				Canvas.DrawLine(Pens.Black,Px ,Py, Px +(int)Rx, Py -(int)Ry);
+				Canvas.DrawLine(RocketPen,Px ,Py, Px +(int)Rx, Py -(int)Ry);
 				if (EngineThrust>0) 
-					Canvas.DrawLine(Pens.Red,  Px ,Py, Px -(int)Ax, Py +(int)Ay);
+					Canvas.DrawLine(FlamesPen,Px ,Py, Px -(int)Ax, Py +(int)Ay);
 				RArena.Surface.Delay(0);
 				// update coordinates (store old ones)
 				Counter = Counter + T; // increase time
