@@ -1,4 +1,4 @@
-extern alias Program3;
+extern alias RocketControllerProgram;
 using Xunit;
 
 namespace Tests {
@@ -6,7 +6,7 @@ namespace Tests {
         [Fact]
         public void ProgramFliesAndLandsOnce()
         {
-            Assert.Equal(new[] { "landed" }, Flights.Run(() => Program3::Rockets.RocketController.Main()));
+            Assert.Equal(new[] { "landed" }, Flights.Run(() => RocketControllerProgram::Rockets.RocketController.Main()));
         }
     }
 }
